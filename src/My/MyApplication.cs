@@ -11,5 +11,9 @@ namespace mivenor.kspfilepathreplacer.My {
         internal static void Main(string[] args) {
             MyProject.Application.Run(args);
         }
+
+        protected override void OnCreateMainForm() {
+            this.MainForm = new global::mivenor.kspfilepathreplacer.MainForm();
+        }
     }
 }
