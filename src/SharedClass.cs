@@ -60,9 +60,9 @@ namespace mivenor.kspfilepathreplacer {
             Regex pathpatternreg = new Regex(pathpattern);
             string replace_path;
             foreach (Match pmatch in pathpatternreg.Matches(kspsstr)) {
-                replace_path = pmatch.Groups[1].Value;
+                replace_path = Strings.Trim(pmatch.Groups[1].Value);
                 if (!pathlist.Contains(replace_path)) {
-                    pathlist.Add(Strings.Trim(replace_path));
+                    pathlist.Add(replace_path);
                 }
 
             }

@@ -61,6 +61,17 @@ namespace mivenor.kspfilepathreplacer.Tests {
         }
 
         [Fact]
+        public void ReplacePath_ReplacesAPaddedPathOnce() {
+            Write(@"src\a.ksp", "ファイル1= a.wav\r\nファイル2= a.wav\r\n", sjis);
+            WriteList("a.wav\tsnd\\a.wav\r\n");
+
+            SharedClass.ReplacePath(Path.Combine(temp, "src"), Path.Combine(temp, "out"));
+
+            Assert.Equal("ファイル1= snd\\a.wav\r\nファイル2= snd\\a.wav\r\n",
+                File.ReadAllText(Path.Combine(temp, "out", "a.ksp"), sjis));
+        }
+
+        [Fact]
         public void MoveTargetFiles_MovesAndLogsEachPair() {
             string first = Write("first.txt", "1", Encoding.ASCII);
             string second = Write("second.txt", "2", Encoding.ASCII);
