@@ -69,9 +69,9 @@ namespace mivenor.kspfilepathreplacer {
             return pathlist;
         }
         public static void ReplacePath(string sourcepath, string outputpath) {
-            // Both folders go through CombinePath the same way and are then compared exactly and
-            // case-sensitively, which keeps the output from overwriting the source scripts.
-            if (Operators.CompareString(Microsoft.VisualBasic.FileIO.FileSystem.CombinePath(sourcepath, ""), Microsoft.VisualBasic.FileIO.FileSystem.CombinePath(outputpath, ""), false) == 0)
+            // Both folders are made full paths without a trailing separator and are then compared
+            // ignoring case, which keeps the output from overwriting the source scripts.
+            if (Operators.CompareString(System.IO.Path.GetFullPath(sourcepath).TrimEnd('\\', '/'), System.IO.Path.GetFullPath(outputpath).TrimEnd('\\', '/'), true) == 0)
             {
                 throw new ArgumentException("抽出元フォルダと出力先フォルダを同一に設定することはできません。");
             }

@@ -94,9 +94,12 @@ namespace mivenor.kspfilepathreplacer.Tests {
             string first = Write("first.txt", "1", Encoding.ASCII);
             string moved = Path.Combine(temp, "moved.txt");
 
-            // The same folder as source and output throws before anything is written.
+            // The same folder as source and output, in any letter case or with a trailing separator,
+            // throws before anything is written.
             WriteList("a.png\tb.png\r\n");
             Assert.Throws<ArgumentException>(() => SharedClass.ReplacePath(Path.Combine(temp, "src"), Path.Combine(temp, "src")));
+            Assert.Throws<ArgumentException>(() => SharedClass.ReplacePath(Path.Combine(temp, "src"), Path.Combine(temp, "src") + Path.DirectorySeparatorChar));
+            Assert.Throws<ArgumentException>(() => SharedClass.ReplacePath(Path.Combine(temp, "src"), Path.Combine(temp, "SRC")));
             Assert.Single(Directory.GetFiles(Path.Combine(temp, "src"), "*", System.IO.SearchOption.AllDirectories));
             Assert.Equal("ファイル1=a.png\r\n", File.ReadAllText(source, sjis));
 
