@@ -12,26 +12,22 @@ namespace mivenor.kspfilepathreplacer {
     public class SharedClass {
         public static void ExtractUsedPath(string folderpath) {
             List<string> usedpathlist = new List<string>();
-            var _with1 = My.MyProject.Computer.FileSystem;
-            System.Collections.ObjectModel.ReadOnlyCollection<string> kspfilelist = _with1.GetFiles(folderpath, Microsoft.VisualBasic.FileIO.SearchOption.SearchAllSubDirectories, "*.ksp");
-            {
-                var _with2 = kspfilelist;
-                foreach (string filelist in _with2) {
-                    string filecontent = "";
-                    try {
-                        // Scripts are read and written as Shift_JIS, and any read failure stops
-                        // the whole run.
-                        filecontent = My.MyProject.Computer.FileSystem.ReadAllText(filelist, System.Text.Encoding.GetEncoding("Shift_JIS"));
-                    } catch (Exception ex) {
-                        throw;
-                    }
+            System.Collections.ObjectModel.ReadOnlyCollection<string> kspfilelist = My.MyProject.Computer.FileSystem.GetFiles(folderpath, Microsoft.VisualBasic.FileIO.SearchOption.SearchAllSubDirectories, "*.ksp");
+            foreach (string filelist in kspfilelist) {
+                string filecontent = "";
+                try {
+                    // Scripts are read and written as Shift_JIS, and any read failure stops
+                    // the whole run.
+                    filecontent = My.MyProject.Computer.FileSystem.ReadAllText(filelist, System.Text.Encoding.GetEncoding("Shift_JIS"));
+                } catch (Exception ex) {
+                    throw;
+                }
 
-                    foreach (string fpath in getFilePathList(filecontent)) {
-                        // Removes duplicates across all scripts, since getFilePathList only
-                        // removes them within one file.
-                        if (!usedpathlist.Contains(fpath)) {
-                            usedpathlist.Add(fpath);
-                        }
+                foreach (string fpath in getFilePathList(filecontent)) {
+                    // Removes duplicates across all scripts, since getFilePathList only
+                    // removes them within one file.
+                    if (!usedpathlist.Contains(fpath)) {
+                        usedpathlist.Add(fpath);
                     }
                 }
             }
@@ -79,8 +75,7 @@ namespace mivenor.kspfilepathreplacer {
             {
                 Microsoft.VisualBasic.FileIO.FileSystem.CreateDirectory(outputpath);
             }
-            var _with3 = My.MyProject.Computer.FileSystem;
-            System.Collections.ObjectModel.ReadOnlyCollection<string> kspfilelist = _with3.GetFiles(sourcepath, Microsoft.VisualBasic.FileIO.SearchOption.SearchAllSubDirectories, "*.ksp");
+            System.Collections.ObjectModel.ReadOnlyCollection<string> kspfilelist = My.MyProject.Computer.FileSystem.GetFiles(sourcepath, Microsoft.VisualBasic.FileIO.SearchOption.SearchAllSubDirectories, "*.ksp");
             List<string> usedpathlist = new List<string>();
             // The mapping is loaded once before any script is processed, so a bad or missing list
             // fails before any output is written.
