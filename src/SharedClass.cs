@@ -48,14 +48,13 @@ namespace mivenor.kspfilepathreplacer {
         private static List<string> getFilePathList(string kspstring) {
             List<string> pathlist = new List<string>();
 
-            string kspsstr = kspstring;
             // Matches the literal prefix, one or more digits and "=", then captures the rest of
             // the line up to CR or LF.
             string pathpattern = "ファイル[0-9]{1,}=([^\\r\\n]*)";
 
             Regex pathpatternreg = new Regex(pathpattern);
             string replace_path;
-            foreach (Match pmatch in pathpatternreg.Matches(kspsstr)) {
+            foreach (Match pmatch in pathpatternreg.Matches(kspstring)) {
                 replace_path = Strings.Trim(pmatch.Groups[1].Value);
                 if (!pathlist.Contains(replace_path)) {
                     pathlist.Add(replace_path);
@@ -76,7 +75,6 @@ namespace mivenor.kspfilepathreplacer {
                 Microsoft.VisualBasic.FileIO.FileSystem.CreateDirectory(outputpath);
             }
             System.Collections.ObjectModel.ReadOnlyCollection<string> kspfilelist = My.MyProject.Computer.FileSystem.GetFiles(sourcepath, Microsoft.VisualBasic.FileIO.SearchOption.SearchAllSubDirectories, "*.ksp");
-            List<string> usedpathlist = new List<string>();
             // The mapping is loaded once before any script is processed, so a bad or missing list
             // fails before any output is written.
             Dictionary<string, string> pathdic = ReplaceDic();
