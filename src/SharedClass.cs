@@ -13,12 +13,12 @@ namespace mivenor.kspfilepathreplacer {
         public static void ExtractUsedPath(string folderpath) {
             List<string> usedpathlist = new List<string>();
             System.Collections.ObjectModel.ReadOnlyCollection<string> kspfilelist = My.MyProject.Computer.FileSystem.GetFiles(folderpath, Microsoft.VisualBasic.FileIO.SearchOption.SearchAllSubDirectories, "*.ksp");
-            foreach (string filelist in kspfilelist) {
+            foreach (string kspfilepath in kspfilelist) {
                 string filecontent = "";
                 try {
                     // Scripts are read and written as Shift_JIS, and any read failure stops
                     // the whole run.
-                    filecontent = My.MyProject.Computer.FileSystem.ReadAllText(filelist, System.Text.Encoding.GetEncoding("Shift_JIS"));
+                    filecontent = My.MyProject.Computer.FileSystem.ReadAllText(kspfilepath, System.Text.Encoding.GetEncoding("Shift_JIS"));
                 } catch (Exception ex) {
                     throw;
                 }
@@ -78,11 +78,11 @@ namespace mivenor.kspfilepathreplacer {
             // The mapping is loaded once before any script is processed, so a bad or missing list
             // fails before any output is written.
             Dictionary<string, string> pathdic = ReplaceDic();
-            foreach (string filelist in kspfilelist) {
+            foreach (string kspfilepath in kspfilelist) {
                 string filecontent = "";
 
                 try {
-                    filecontent = My.MyProject.Computer.FileSystem.ReadAllText(filelist, System.Text.Encoding.GetEncoding("Shift_JIS"));
+                    filecontent = My.MyProject.Computer.FileSystem.ReadAllText(kspfilepath, System.Text.Encoding.GetEncoding("Shift_JIS"));
                 } catch (Exception ex) {
                     throw;
                 }
@@ -96,7 +96,7 @@ namespace mivenor.kspfilepathreplacer {
                 }
                 // Only the file name is kept, so the subfolder layout is flattened. Same-named
                 // scripts from different subfolders overwrite each other in the output folder.
-                string outputkspfpath = System.IO.Path.Combine(outputpath, System.IO.Path.GetFileName(filelist));
+                string outputkspfpath = System.IO.Path.Combine(outputpath, System.IO.Path.GetFileName(kspfilepath));
                 try {
                     My.MyProject.Computer.FileSystem.WriteAllText(outputkspfpath, filecontent, false, System.Text.Encoding.GetEncoding("Shift_JIS"));
                 } catch (Exception ex1) {
